@@ -1,8 +1,15 @@
 using System;
 using System.ComponentModel;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
+
+[assembly: EdmSchemaAttribute()]
+#region EDM Relationship Metadata
+
+[assembly: EdmRelationshipAttribute("TestModel", "FK_CustomerInvoice_Customer", "Customer", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.One, typeof(DataAccessLayer.Customer), "CustomerInvoice", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(DataAccessLayer.CustomerInvoice))]
+
+#endregion
 
 namespace DataAccessLayer
 {

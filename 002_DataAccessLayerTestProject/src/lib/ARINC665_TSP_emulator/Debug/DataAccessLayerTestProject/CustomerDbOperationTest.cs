@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 
 namespace DataAccessLayerTestProject
@@ -55,7 +57,7 @@ namespace DataAccessLayerTestProject
             //Arrange
             DataAccessLayer.CustomerDbOperation obj = new DataAccessLayer.CustomerDbOperation();
             DataAccessLayer.Customer cust_obj = new DataAccessLayer.Customer();
-            cust_obj.CId = 3;
+            cust_obj.CId = obj.SaveRecord(DataAccessLayer.Customer.CreateCustomer(0, "Alice", "Sample"));
             cust_obj.CFirstName = "Alice_UPdated";
             cust_obj.CAddress = "address";
             cust_obj.CLastName = "Sample";
@@ -63,6 +65,7 @@ namespace DataAccessLayerTestProject
             bool i = obj.UpdateRecord(cust_obj);
             //Assert
             Assert.IsTrue(i);
+            Assert.AreEqual("Alice_UPdated", obj.GetRecord(cust_obj).Single().CFirstName);
         }
 
         /// <summary>
@@ -74,12 +77,14 @@ namespace DataAccessLayerTestProject
             //Arrange
             DataAccessLayer.CustomerDbOperation obj = new DataAccessLayer.CustomerDbOperation();
             DataAccessLayer.Customer cust_obj = new DataAccessLayer.Customer();
+            this.deletecustid = obj.SaveRecord(DataAccessLayer.Customer.CreateCustomer(0, "Alice", "Sample"));
             TestContext.WriteLine("deleteobject id {0}", this.deletecustid);
             cust_obj.CId = this.deletecustid;
             //Act
             bool i=obj.DeleteRecord(cust_obj);
             //Assert
             Assert.IsTrue(i);
+            Assert.AreEqual(0, obj.GetRecord(cust_obj).Count);
         }
 
         /// <summary>
@@ -91,11 +96,56 @@ namespace DataAccessLayerTestProject
             //Arrange
             DataAccessLayer.CustomerDbOperation obj = new DataAccessLayer.CustomerDbOperation();
             DataAccessLayer.Customer cust_obj = new DataAccessLayer.Customer();
-            cust_obj.CId = 1;
+            cust_obj.CId = obj.SaveRecord(DataAccessLayer.Customer.CreateCustomer(0, "Alice", "Sample"));
             //Act
             System.Collections.Generic.List<DataAccessLayer.Customer> li = obj.GetRecord(cust_obj);
             //Assert
-            Assert.IsTrue(li.Count > 0);
+            Assert.AreEqual(cust_obj.CId, li.Single().CId);
+        }
+
+        /// <summary>
+        /// To Test that the get records leaves out a customer that matches one filled in field but not another
+        /// </summary>
+        [TestMethod]
+        public void GetRecordFilterTest()
+        {
+            //Arrange
+            DataAccessLayer.CustomerDbOperation obj = new DataAccessLayer.CustomerDbOperation();
+            string firstName = Guid.NewGuid().ToString();
+            int id = obj.SaveRecord(DataAccessLayer.Customer.CreateCustomer(0, "Alice" + firstName, "Sample"));
+            obj.SaveRecord(DataAccessLayer.Customer.CreateCustomer(0, "Alice" + firstName, "Other"));
+            //Act
+            System.Collections.Generic.List<DataAccessLayer.Customer> li = obj.GetRecord(DataAccessLayer.Customer.CreateCustomer(0, firstName, "ampl"));
+            //Assert
+            Assert.AreEqual(id, li.Single().CId);
+        }
+
+        /// <summary>
+        /// To Test the invoices of a customer
+        /// </summary>
+        [TestMethod]
+        public void CustomerInvoiceTest()
+        {
+            //Arrange
+            int id = new DataAccessLayer.CustomerDbOperation().SaveRecord(DataAccessLayer.Customer.CreateCustomer(0, "Alice", "Sample"));
+            using (DataAccessLayer.TestEntities testEntities = new DataAccessLayer.TestEntities())
+            {
+                DataAccessLayer.CustomerInvoice invoice = DataAccessLayer.CustomerInvoice.CreateCustomerInvoice(0, DateTime.Today, 12.5m);
+                invoice.Customer = testEntities.Customer.First(c => c.CId == id);
+                //Act
+                testEntities.AddToCustomerInvoice(invoice);
+                testEntities.SaveChanges();
+            }
+            //Assert
+            using (DataAccessLayer.TestEntities testEntities = new DataAccessLayer.TestEntities())
+            {
+                DataAccessLayer.Customer customer = testEntities.Customer.First(c => c.CId == id);
+                customer.CustomerInvoice.Load();
+                DataAccessLayer.CustomerInvoice invoice = customer.CustomerInvoice.Single();
+                Assert.AreEqual(12.5m, invoice.Amount);
+                Assert.AreEqual(DateTime.Today, invoice.Date);
+                Assert.AreSame(customer, invoice.Customer);
+            }
         }
     }
 }
