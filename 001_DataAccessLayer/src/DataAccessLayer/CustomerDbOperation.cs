@@ -39,6 +39,7 @@ namespace DataAccessLayer
         /// <returns>Status of the result</returns>
         public bool UpdateRecord(Customer record)
         {
+            bool status = false;
             try
             {
                 testEntities = new TestEntities();
@@ -47,6 +48,7 @@ namespace DataAccessLayer
                 if (testEntities.TryGetObjectByKey(original, out originalItem))
                 {
                     testEntities.ApplyPropertyChanges(original.EntitySetName, record);
+                    status = true;
                 }
                 testEntities.SaveChanges();
                 testEntities.Dispose();
@@ -54,8 +56,9 @@ namespace DataAccessLayer
             catch (Exception ex)
             {
                 string message = ex.Message;
+                status = false;
             }
-            return true;
+            return status;
         }
 
         /// <summary>
@@ -98,6 +101,11 @@ namespace DataAccessLayer
         {
             testEntities = new TestEntities();
             Customer customer = testEntities.Customer.FirstOrDefault(c => c.CId == record.CId);
+            if (customer == null)
+            {
+                testEntities.Dispose();
+                return false;
+            }
             testEntities.DeleteObject(customer);
             testEntities.SaveChanges();
             testEntities.Dispose();

@@ -66,6 +66,10 @@ namespace DataAccessLayerTestProject
             //Assert
             Assert.IsTrue(i);
             Assert.AreEqual("Alice_UPdated", obj.GetRecord(cust_obj).Single().CFirstName);
+            //A customer that is not in the table, and a name that the database refuses, are not updated
+            Assert.IsFalse(obj.UpdateRecord(DataAccessLayer.Customer.CreateCustomer(0, "Alice", "Sample")));
+            cust_obj.CFirstName = "Alice\0";
+            Assert.IsFalse(obj.UpdateRecord(cust_obj));
         }
 
         /// <summary>
@@ -85,6 +89,8 @@ namespace DataAccessLayerTestProject
             //Assert
             Assert.IsTrue(i);
             Assert.AreEqual(0, obj.GetRecord(cust_obj).Count);
+            //A customer that is no longer there is not deleted
+            Assert.IsFalse(obj.DeleteRecord(cust_obj));
         }
 
         /// <summary>
