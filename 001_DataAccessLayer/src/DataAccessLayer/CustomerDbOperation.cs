@@ -53,9 +53,8 @@ namespace DataAccessLayer
                 testEntities.SaveChanges();
                 testEntities.Dispose();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string message = ex.Message;
                 status = false;
             }
             return status;
